@@ -60,9 +60,18 @@ namespace UnityEngine
     {
         List<Component> components = new List<Component>();
 
-        public T AddComponent<T>() where T : Component, new()
+        // First adds each component that the type requires and the object lacks, as the engine does.
+        public T AddComponent<T>() where T : Component
         {
-            T component = new T();
+            return (T)AddComponent(typeof(T));
+        }
+
+        Component AddComponent(Type type)
+        {
+            foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (!components.Exists(required.type.IsInstanceOfType))
+                    AddComponent(required.type);
+            Component component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);
             return component;
