@@ -60,7 +60,8 @@ public class PlayerLineManager2 : MonoBehaviour
 
         mesh.SetVertices(new List<Vector3>(verts));
         mesh.SetTriangles(tris, 0);
-        mesh.Optimize();
+        // Reorders triangles alone: the next point finds the previous point's vertices by position.
+        mesh.OptimizeIndexBuffers();
         filter.mesh = mesh;
         // The collider is reassigned on every point, so collision geometry always matches the
         // rendered wall.

@@ -45,8 +45,12 @@ namespace UnityEngine
             triangleArray = (int[])inTriangles.Clone();
         }
 
-        // Only tunes the order for graphics hardware, of which the stand-in has none.
+        // These only tune the order for graphics hardware, of which the stand-in has none.
         public void Optimize()
+        {
+        }
+
+        public void OptimizeIndexBuffers()
         {
         }
     }
