@@ -7,7 +7,7 @@ public class GenerateMeshTest : MonoBehaviour
     {
         Mesh mesh;
         mesh = new Mesh();
-        int[] tries = mesh.triangles;
+        int[] tris = mesh.triangles;
         List<Vector3> vertices = new List<Vector3>();
         vertices.Add(new Vector3(-1, 0, 0));
         vertices.Add(new Vector3(1, 0, 0));
@@ -16,27 +16,27 @@ public class GenerateMeshTest : MonoBehaviour
         vertices.Add(new Vector3(1, 1, 0));
         vertices.Add(new Vector3(0, 1, 1));
         // Add Triangels.
-        tries = AddToArray(tries, 1);
-        tries = AddToArray(tries, 0);
-        tries = AddToArray(tries, 3);
-        tries = AddToArray(tries, 1);
-        tries = AddToArray(tries, 3);
-        tries = AddToArray(tries, 4);
-        tries = AddToArray(tries, 2);
-        tries = AddToArray(tries, 1);
-        tries = AddToArray(tries, 4);
-        tries = AddToArray(tries, 2);
-        tries = AddToArray(tries, 4);
-        tries = AddToArray(tries, 5);
-        tries = AddToArray(tries, 0);
-        tries = AddToArray(tries, 2);
-        tries = AddToArray(tries, 5);
-        tries = AddToArray(tries, 0);
-        tries = AddToArray(tries, 5);
-        tries = AddToArray(tries, 3);
+        tris = AddToArray(tris, 1);
+        tris = AddToArray(tris, 0);
+        tris = AddToArray(tris, 3);
+        tris = AddToArray(tris, 1);
+        tris = AddToArray(tris, 3);
+        tris = AddToArray(tris, 4);
+        tris = AddToArray(tris, 2);
+        tris = AddToArray(tris, 1);
+        tris = AddToArray(tris, 4);
+        tris = AddToArray(tris, 2);
+        tris = AddToArray(tris, 4);
+        tris = AddToArray(tris, 5);
+        tris = AddToArray(tris, 0);
+        tris = AddToArray(tris, 2);
+        tris = AddToArray(tris, 5);
+        tris = AddToArray(tris, 0);
+        tris = AddToArray(tris, 5);
+        tris = AddToArray(tris, 3);
         // Apply to mesh.
         mesh.SetVertices(vertices);
-        mesh.SetTriangles(tries, 0);
+        mesh.SetTriangles(tris, 0);
         // Vertices must be set before triangles, since SetTriangles rejects indices past the
         // current vertex count.
         mesh.Optimize();

@@ -75,26 +75,26 @@ public class PlayerLineManager2 : MonoBehaviour
         newArray[array.Length] = element;
         return newArray;
     }
-    int[] AddTriangle(int[] tries, int p0, int p1, int p2, int p3, int p4, int p5)
+    int[] AddTriangle(int[] tris, int p0, int p1, int p2, int p3, int p4, int p5)
     {
-        tries = AddToArray(tries, p1);
-        tries = AddToArray(tries, p0);
-        tries = AddToArray(tries, p3);
-        tries = AddToArray(tries, p1);
-        tries = AddToArray(tries, p3);
-        tries = AddToArray(tries, p4);
-        tries = AddToArray(tries, p2);
-        tries = AddToArray(tries, p1);
-        tries = AddToArray(tries, p4);
-        tries = AddToArray(tries, p2);
-        tries = AddToArray(tries, p4);
-        tries = AddToArray(tries, p5);
-        tries = AddToArray(tries, p0);
-        tries = AddToArray(tries, p2);
-        tries = AddToArray(tries, p5);
-        tries = AddToArray(tries, p0);
-        tries = AddToArray(tries, p5);
-        tries = AddToArray(tries, p3);
-        return tries;
+        tris = AddToArray(tris, p1);
+        tris = AddToArray(tris, p0);
+        tris = AddToArray(tris, p3);
+        tris = AddToArray(tris, p1);
+        tris = AddToArray(tris, p3);
+        tris = AddToArray(tris, p4);
+        tris = AddToArray(tris, p2);
+        tris = AddToArray(tris, p1);
+        tris = AddToArray(tris, p4);
+        tris = AddToArray(tris, p2);
+        tris = AddToArray(tris, p4);
+        tris = AddToArray(tris, p5);
+        tris = AddToArray(tris, p0);
+        tris = AddToArray(tris, p2);
+        tris = AddToArray(tris, p5);
+        tris = AddToArray(tris, p0);
+        tris = AddToArray(tris, p5);
+        tris = AddToArray(tris, p3);
+        return tris;
     }
 }
