@@ -5,8 +5,7 @@ public class GenerateMeshTest : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        Mesh mesh;
-        mesh = new Mesh();
+        Mesh mesh = new Mesh();
         int[] tris = mesh.triangles;
         List<Vector3> vertices = new List<Vector3>();
         vertices.Add(new Vector3(-1, 0, 0));
@@ -15,7 +14,7 @@ public class GenerateMeshTest : MonoBehaviour
         vertices.Add(new Vector3(-1, 1, 0));
         vertices.Add(new Vector3(1, 1, 0));
         vertices.Add(new Vector3(0, 1, 1));
-        // Add Triangels.
+        // Add triangles.
         tris = AddToArray(tris, 1);
         tris = AddToArray(tris, 0);
         tris = AddToArray(tris, 3);
